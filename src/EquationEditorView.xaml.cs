@@ -5,7 +5,6 @@
  * page title.
  */
 using TELTATRO.AppKit;
-using TELTATRO.EquationsKit.Parser;
 using System;
 using System.IO;
 using System.Web;
