@@ -83,6 +83,21 @@ namespace TELTATRO.EquationEditorKit
         /// </summary>
         public event EventHandler InsertVariable;
 
+        /// <summary>
+        /// Event raised when equation contents are sent to the dialog's page.
+        /// </summary>
+        public event EventHandler SendDisplayContents;
+
+        /// <summary>
+        /// Event raised when the user submits the equation from the dialog's page.
+        /// </summary>
+        public event EventHandler Submit;
+
+        /// <summary>
+        /// Event raised when the dialog has closed; the final event of the proxy.
+        /// </summary>
+        public event EventHandler Shutdown;
+
 
         /// <summary>
         /// Called to notify the dialog to insert variable text into corresponding text box.
@@ -93,6 +108,43 @@ namespace TELTATRO.EquationEditorKit
             if (this.InsertVariable != null)
             {
                 this.InsertVariable(this, new EquationEditorMiscEvent(EquationEditorDialogEventType.INSERTVARIABLE, textBox));
+            }
+        }
+
+        /// <summary>
+        /// Called to send equation contents to the dialog's page.
+        /// </summary>
+        /// <param name="contents">The MathML, screen tip and alternative text to show.</param>
+        public void OnSendDisplayContents(EquationEditorContents contents)
+        {
+            if (this.SendDisplayContents != null)
+            {
+                this.SendDisplayContents(this, contents);
+            }
+        }
+
+        /// <summary>
+        /// Called by the dialog's page when the user submits the equation.
+        /// </summary>
+        /// <param name="mathML">The mathml string.</param>
+        /// <param name="screenTip">The screen tip string.</param>
+        /// <param name="altText">The alternative text string.</param>
+        public void OnSubmit(string mathML, string screenTip, string altText)
+        {
+            if (this.Submit != null)
+            {
+                this.Submit(this, new EquationEditorMiscEvent(EquationEditorDialogEventType.SUBMIT, mathML, screenTip, altText));
+            }
+        }
+
+        /// <summary>
+        /// Called to notify the host that the dialog has closed.
+        /// </summary>
+        public void OnShutdown()
+        {
+            if (this.Shutdown != null)
+            {
+                this.Shutdown(this, new EquationEditorMiscEvent(EquationEditorDialogEventType.SHUTDOWN));
             }
         }
     }

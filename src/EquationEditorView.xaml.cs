@@ -1,6 +1,6 @@
 /*
- * Hosts a Windows Forms browser inside a WPF window, loads a local editor page from the working
- * directory, and gives that page a service object once the window has loaded. Equation contents go
+ * Hosts a Windows Forms browser inside a WPF window, loads a local editor page from the program's
+ * own folder, and gives that page a service object once the window has loaded. Equation contents go
  * into the page as one script call built from three escaped strings. The window title copies the
  * page title.
  */
@@ -18,10 +18,9 @@ namespace TELTATRO.EquationEditorKit
         {
             InitializeComponent();
 
-            string currentDirectory = Directory.GetCurrentDirectory();
-            // The path comes from the current working directory, not the executable's folder, so
-            // starting the program elsewhere changes which page loads.
-            string eqnEditorHomePage = string.Format("file:///{0}/Resources/ClientApp/math-editor/index.html", currentDirectory);
+            string programDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // The path comes from the program's own folder, so the page loads wherever the program is started.
+            string eqnEditorHomePage = new Uri(Path.Combine(programDirectory, "Resources/ClientApp/math-editor/index.html")).AbsoluteUri;
 
             _clientApp = (this.ClientApp.Child as System.Windows.Forms.WebBrowser);
             _clientApp.Navigate(eqnEditorHomePage);
@@ -36,6 +35,7 @@ namespace TELTATRO.EquationEditorKit
         public EquationEditorView(EquationEditorServiceProxy serviceProxy) : this()
         {
             _serviceProxy = serviceProxy;
+            _serviceProxy.SendDisplayContents += this.SendMathML;
         }
 
         private void SendMathML(object sender, EventArgs e)
@@ -58,6 +58,18 @@ namespace TELTATRO.EquationEditorKit
         {
             // If the parameterless constructor was used, this proxy is null.
             _clientApp.ObjectForScripting = this._serviceProxy;
+        }
+
+        /// <summary>
+        /// Tells the host through the proxy that the dialog has closed.
+        /// </summary>
+        private void OnWindowClosed(object sender, EventArgs e)
+        {
+            // If the parameterless constructor was used, there is no proxy to tell.
+            if (this._serviceProxy != null)
+            {
+                this._serviceProxy.OnShutdown();
+            }
         }
 
         private void wbWinForms_DocumentTitleChanged(object sender, EventArgs e)
